@@ -52,12 +52,12 @@ public class mouseLook : MonoBehaviour
                     else{
                         if(memoryScript.numberToMatch == player.GetComponent<playerStats>().memoryOnHand ){
                             player.GetComponent<playerStats>().memoryScore ++;
-                            memoryScore.text = "" + player.GetComponent<playerStats>().memoryScore;
                         }
                         else{
                             player.GetComponent<playerStats>().memoryScore --;
                             player.GetComponent<playerStats>().worldStabilityMeter += 10;     
                         }
+                        memoryScore.text = "" + player.GetComponent<playerStats>().memoryScore;
                         memoryOnHand.text = "HAND IS EMPTY";
                         player.GetComponent<playerStats>().memoryOnHand = 0;                        
                     }
