@@ -42,9 +42,11 @@ void Call(string method)
 }
 
 Call("Start");
+Input.frame = new float[5];
 string line;
 while ((line = Console.ReadLine()) != null)
 {
+    Input.last = Input.frame;
     Input.frame = line.Split(' ').Select(float.Parse).ToArray();
     Call("Update");
     var p = player.transform.position;

@@ -33,10 +33,10 @@ public static class Mathf
 
 public static class Input
 {
-    public static float[] frame = new float[5];
+    public static float[] frame, last;
     static readonly string[] axes = { "Mouse X", "Mouse Y", "Horizontal", "Vertical" };
     public static float GetAxis(string axisName) => frame[Array.IndexOf(axes, axisName)];
-    public static bool GetMouseButton(int button) => frame[4] == 1;
+    public static bool GetMouseButtonDown(int button) => frame[4] == 1 && last[4] != 1;
 }
 
 public record struct Vector3(float x, float y, float z)

@@ -43,7 +43,7 @@ public class mouseLook : MonoBehaviour
                 selectPointer.SetActive(true);
                 textMemoryNumber.SetActive(true);
                 textMemoryNumber.GetComponent<Text>().text = "" + memoryScript.numberToMatch;
-                if(Input.GetMouseButton(0)){
+                if(Input.GetMouseButtonDown(0)){
                     if(player.GetComponent<playerStats>().memoryOnHand == 0 ){
                         player.GetComponent<playerStats>().memoryOnHand = memoryScript.numberToMatch;
                         Debug.Log("Memory collected");
